@@ -1,4 +1,3 @@
-using GoogleContacts;
 using GoogleContacts.Properties;
 using IRIS.Common;
 using Xunit;
