@@ -27,7 +27,7 @@ namespace IRIS.Common {
 			}
 			try {
 				byte[] inBytes = Convert.FromBase64String(input);
-				TripleDESCryptoServiceProvider tdes = new TripleDESCryptoServiceProvider();
+				using TripleDESCryptoServiceProvider tdes = new TripleDESCryptoServiceProvider();
 				tdes.Key = UTF8Encoding.UTF8.GetBytes(key);
 				tdes.Mode = CipherMode.ECB;
 				tdes.Padding = PaddingMode.PKCS7;
